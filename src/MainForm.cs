@@ -1,0 +1,225 @@
+using System;
+using System.Text;
+using System.Security.Cryptography;
+using System.Diagnostics;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Collections.Generic;
+using System.Xml.Serialization;
+
+/// <summary>
+/// Send returns true on success; only then is the send time recorded for throttling.
+/// </summary>
+public interface SmsGatewayBase
+{
+    string GetAccountId();
+    string GetSecret();
+    bool Send(string username,string password,string id,string to,string message);
+}
+
+public sealed partial class MainForm : Form
+{
+    // The thread has completed a UI update so:
+    private void _worker_ProgressChanged(object sender, ProgressChangedEventArgs e)
+    {
+        ImportRecord info = (ImportRecord)e.UserState;
+        ImportSource result = info.Source;
+        StringBuilder sbresult = info.Buffer;
+        TimeSpan resptime = info.Elapsed;
+        string key = info.Title;
+
+        // if key is blank then the thread is posting something it wants to appear on a balloon tip
+        if (String.IsNullOrEmpty(key))
+        {
+            string balloon = sbresult.ToString();
+            // An empty buffer clears the warning by restoring the ready icon.
+            if (!String.IsNullOrEmpty(balloon))
+            {
+                _ntfyIcon.ShowBalloonTip(5000, ResourceStrings.Get(1583415478), balloon, ToolTipIcon.Warning);
+                _ntfyIcon.Icon = IconProvider.GetWarningIcon();
+            }
+            else
+                _ntfyIcon.Icon = IconProvider.GetReadyIcon();
+            return;
+        }
+        // Every item whose Tag equals the key is updated, and each needs at least six subitems;
+        // SubItems[0] is the item's own text.
+        foreach(ListViewItem item in _listView.Items)
+        {
+            if ((string)item.Tag == key)
+            {
+                item.SubItems[0].Text = result.ToString();
+                if(result == ImportSource.OK)
+                    item.ImageIndex = 1;
+                else if(result == ImportSource.Failed)
+                    item.ImageIndex = 3;
+                else if (result == ImportSource.NoMatch)
+                    item.ImageIndex = 2;
+                item.SubItems[4].Text = resptime.TotalMilliseconds.ToString() + ResourceStrings.Get(1583415941);
+                item.SubItems[5].Text = info.Position.ToString();
+            }
+        }
+        _statusLabel.Text = ResourceStrings.Get(1583416244) + key + ResourceStrings.Get(1583416251) + result.ToString();
+
+        // new stuff for error notification
+        try
+        {
+            if (result != ImportSource.OK)
+            {
+                sbresult.AppendFormat(ResourceStrings.Get(1583416236), info.Description, result.ToString());
+                if (_prefs.beepFailure)
+                    Console.Beep();
+                // The first failure sets the count to 1 without the threshold check, so even with
+                // failureAfter 0 alerts start on the second failure.
+                if (!_unpErrCounter.ContainsKey(key))
+                {
+                    _unpErrCounter.Add(key, 1);
+                }
+                else
+                {
+                    _unpErrCounter[key]++;
+                    // The count is not reset here, so past the threshold every further failure
+                    // runs exec and sends email again; only SMS is throttled.
+                    if (_unpErrCounter[key] > _prefs.failureAfter)
+                    {
+                        try
+                        {
+                            // Launch failures are only traced, so SMS and email still go out.
+                            if (!String.IsNullOrEmpty(_prefs.exec))
+                            {
+                                // The description is wrapped in the same string on both sides.
+                                string args = ResourceStrings.Get(1583416220) + info.Description + ResourceStrings.Get(1583416220);
+                                Process.Start(_prefs.exec, args);
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            System.Diagnostics.Trace.WriteLine(ResourceStrings.Get(1583416196) + ex.Message);
+                        }
+
+                        // SMS also waits for _initialized, which the email step does not check. An
+                        // exception in this step skips the email step below; both end in the outer
+                        // catch.
+                        if (_initialized && _prefs.sms && Convert.ToBoolean(info.Row[ResourceStrings.Get(1583422050)]))
+                        {
+                            bool cansend = true;
+                            string sitename = info.Description;
+                            // The lock covers check, send and record, so two failures cannot both
+                            // pass the one-hour check.
+                            lock (SendHistory.LastSendTimes)
+                            {
+                                if (SendHistory.LastSendTimes.ContainsKey(sitename))
+                                {
+                                    DateTime now = DateTime.Now;
+                                    // At most one SMS per site name per hour.
+                                    if (now.Subtract(new TimeSpan(1, 0, 0)) < SendHistory.LastSendTimes[sitename])
+                                    {
+                                        cansend = false;
+                                    }
+                                    else
+                                    {
+                                        // Dropping the stale entry keeps the Add below from
+                                        // meeting a duplicate key.
+                                        SendHistory.LastSendTimes.Remove(sitename);
+                                    }
+                                }
+
+                                if (cansend)
+                                {
+                                    string pass = PlaceholderState.Decrypt(_prefs.smsPass, ResourceStrings.Get(1583420798));
+                                    string message = string.Format(ResourceStrings.Get(1583416164),
+                                                               sitename, result.ToString());
+                                    SmsGatewayBase snt = null;
+                                    if (_prefs.smsProvider == 1)
+                                    {
+                                        snt = new SmsGateway();
+                                    }
+                                    else
+                                    {
+                                        snt = new SmsGatewayWithSender();
+                                    }
+
+                                    bool success = false;
+                                    if (_prefs.smsProvider == 1)
+                                    {
+                                        success = snt.Send(_prefs.smsUser, pass, _prefs.smsAPIID,
+                                                                 _prefs.smsTo, message);
+                                    }
+                                    else
+                                    {
+                                        success = snt.Send(_prefs.smsUser, _prefs.smsRes1, _prefs.smsRes2,
+                                                                 _prefs.smsTo, message);
+                                    }
+                                    // Only a successful send is recorded, so a failed one is tried
+                                    // again on the next failure.
+                                    if (success)
+                                    {
+                                        SendHistory.LastSendTimes.Add(sitename, DateTime.Now);
+                                    }
+                                }
+                            }
+                        }
+
+                        if (!String.IsNullOrEmpty(_prefs.emailAddrTo) && Convert.ToBoolean(info.Row[ResourceStrings.Get(1583422078)]))
+                        {
+                            string body = String.Format(ResourceStrings.Get(1583416130), DateTime.Now, info.Description, key, result.ToString());
+                            string err;
+                            switch ((EmailType)_prefs.emailporto)
+                            {
+                                case EmailType.Unauthenticated_SMTP:
+                                    // A missing server or sender address skips the mail without
+                                    // any message.
+                                    if (!String.IsNullOrEmpty(_prefs.smtpServer) && !String.IsNullOrEmpty(_prefs.emailAddrFrom))
+                                    {
+                                        bool ok = EmailNotifier.SendEmail(body, _prefs.smtpServer, _prefs.emailAddrTo, _prefs.emailAddrFrom,out err);
+                                        // A failed send is raised so the outer catch shows the
+                                        // error in _emailnotifLabel.
+                                        if (!ok)
+                                            throw new ApplicationException(ResourceStrings.Get(1583416064) + err);
+                                    }
+                                    break;
+                                case EmailType.Authenticated_SMTP:
+                                    if (!String.IsNullOrEmpty(_prefs.smtpServer) && !String.IsNullOrEmpty(_prefs.emailAddrFrom))
+                                    {
+                                        string dpasswd = PlaceholderState.Decrypt(_prefs.emailpass, ResourceStrings.Get(1583420798));
+                                        bool ok = EmailNotifier.SendEmail(body, _prefs.smtpServer, _prefs.emailAddrTo, _prefs.emailAddrFrom,
+                                                                        _prefs.emailuser, dpasswd,out err);
+                                        if (!ok)
+                                            throw new ApplicationException(ResourceStrings.Get(1583416064) + err);
+                                    }
+                                    break;
+                                case EmailType.Yahoo:
+                                    if (!String.IsNullOrEmpty(_prefs.emailuser) && !String.IsNullOrEmpty(_prefs.emailpass))
+                                    {
+                                        string dpasswd = PlaceholderState.Decrypt(_prefs.emailpass, ResourceStrings.Get(1583420798));
+                                        bool ok = EmptyHelper.SendYahooEmail(_prefs.emailuser, dpasswd,
+                                                                 _prefs.emailAddrTo, ResourceStrings.Get(1583415549), body,out err);
+                                        if (!ok)
+                                            throw new ApplicationException(ResourceStrings.Get(1583416064) + err);
+                                    }
+                                    break;
+                                default:
+                                    // An emailporto value outside these types also ends up in
+                                    // _emailnotifLabel.
+                                    throw new Exception(ResourceStrings.Get(1583415517));
+                            }
+                        }
+                    }
+                }
+            }
+            else
+            {
+                // A success resets the consecutive failure count.
+                if (!_unpErrCounter.ContainsKey(key))
+                    _unpErrCounter.Add(key, 0);
+                else
+                    _unpErrCounter[key] = 0;
+            }
+        }
+        catch (Exception ex)
+        {
+            _emailnotifLabel.Text = ex.Message;
+        }
+    }
+}
