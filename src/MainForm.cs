@@ -7,19 +7,94 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Xml.Serialization;
+using System.Data;
+using System.IO;
 
 /// <summary>
 /// Send returns true on success; only then is the send time recorded for throttling.
 /// </summary>
 public interface SmsGatewayBase
 {
-    string GetAccountId();
-    string GetSecret();
-    bool Send(string username,string password,string id,string to,string message);
+    string DisplayName();
+    string Endpoint();
+    bool SendMessage(string username,string password,string id,string to,string message);
 }
 
 public sealed partial class MainForm : Form
 {
+    /// <summary>
+    /// The sites, kept as DataSet XML beside smconfig.xml.
+    /// </summary>
+    public const string SitesFileName = "sites.xml";
+
+    private SiteMonitor.Preferences _prefs;
+    private string _prefsFile;
+    private DataSet _sites;
+    private Dictionary<string, int> _unpErrCounter = new Dictionary<string, int>();
+    // Set once the preferences and sites are loaded.
+    private bool _initialized;
+    private bool _startHidden;
+
+    public MainForm(string dataFolder, bool startHidden)
+    {
+        InitializeComponent();
+        _startHidden = startHidden;
+        _prefsFile = Path.Combine(dataFolder, SiteMonitor.Preferences.PrefFileName);
+        _prefs = SiteMonitor.Preferences.Load(_prefsFile);
+        FileLogger.LogDirectory = String.IsNullOrEmpty(_prefs.logFolder) ? Path.Combine(dataFolder, "logs") : _prefs.logFolder;
+        _sites = LoadSites(Path.Combine(dataFolder, SitesFileName));
+        foreach (DataRow row in _sites.Tables[0].Rows)
+        {
+            ListViewItem item = new ListViewItem(new string[] { String.Empty, (string)row["DESCRIPTION"], (string)row["URL"],
+                                                                (string)row["FIND"], String.Empty, String.Empty }, 0);
+            item.Tag = row["LISTING_ID"];
+            _listView.Items.Add(item);
+        }
+        _initialized = true;
+    }
+
+    /// <summary>
+    /// The sites table: LISTING_ID is the list item's Tag, FIND the text to find in the page, and
+    /// the two alert columns (SMS, email) default to false.
+    /// </summary>
+    internal static DataSet LoadSites(string file)
+    {
+        DataSet sites = new DataSet("Sites");
+        DataTable table = sites.Tables.Add("Site");
+        table.Columns.Add("LISTING_ID", typeof(string));
+        table.Columns.Add("DESCRIPTION", typeof(string)).DefaultValue = String.Empty;
+        table.Columns.Add("URL", typeof(string)).DefaultValue = String.Empty;
+        table.Columns.Add("FIND", typeof(string)).DefaultValue = String.Empty;
+        table.Columns.Add(ResourceStrings.Get(1583422050), typeof(bool)).DefaultValue = false;
+        table.Columns.Add(ResourceStrings.Get(1583422078), typeof(bool)).DefaultValue = false;
+        sites.ReadXml(file, XmlReadMode.IgnoreSchema);
+        // Reading leaves a missing element null: give it the column's default.
+        foreach (DataRow row in table.Rows)
+        {
+            foreach (DataColumn column in table.Columns)
+            {
+                if (row.IsNull(column))
+                    row[column] = column.DefaultValue;
+            }
+        }
+        return sites;
+    }
+
+    private void MainForm_Shown(object sender, EventArgs e)
+    {
+        if (_startHidden)
+        {
+            Hide();
+        }
+    }
+
+    private void _ntfyIcon_DoubleClick(object sender, EventArgs e)
+    {
+        Show();
+        WindowState = FormWindowState.Normal;
+        Activate();
+    }
+
     // The thread has completed a UI update so:
     private void _worker_ProgressChanged(object sender, ProgressChangedEventArgs e)
     {
@@ -143,12 +218,12 @@ public sealed partial class MainForm : Form
                                     bool success = false;
                                     if (_prefs.smsProvider == 1)
                                     {
-                                        success = snt.Send(_prefs.smsUser, pass, _prefs.smsAPIID,
+                                        success = snt.SendMessage(_prefs.smsUser, pass, _prefs.smsAPIID,
                                                                  _prefs.smsTo, message);
                                     }
                                     else
                                     {
-                                        success = snt.Send(_prefs.smsUser, _prefs.smsRes1, _prefs.smsRes2,
+                                        success = snt.SendMessage(_prefs.smsUser, _prefs.smsRes1, _prefs.smsRes2,
                                                                  _prefs.smsTo, message);
                                     }
                                     // Only a successful send is recorded, so a failed one is tried
@@ -193,8 +268,8 @@ public sealed partial class MainForm : Form
                                     if (!String.IsNullOrEmpty(_prefs.emailuser) && !String.IsNullOrEmpty(_prefs.emailpass))
                                     {
                                         string dpasswd = PlaceholderState.Decrypt(_prefs.emailpass, ResourceStrings.Get(1583420798));
-                                        bool ok = EmptyHelper.SendYahooEmail(_prefs.emailuser, dpasswd,
-                                                                 _prefs.emailAddrTo, ResourceStrings.Get(1583415549), body,out err);
+                                        bool ok = EmptyHelper.SendLiveMail(_prefs.emailuser, dpasswd,
+                                                                 _prefs.emailAddrTo, body, ResourceStrings.Get(1583415549),out err);
                                         if (!ok)
                                             throw new ApplicationException(ResourceStrings.Get(1583416064) + err);
                                     }

@@ -136,7 +136,7 @@ public sealed partial class PreferencesForm : Form
         pd.tBUserName.Text = p.emailuser;
         if (p.emailpass != string.Empty)
         {
-            pd.tBPassword.Text = PlaceholderState.Decrypt(p.emailpass, "<ENCRYPTION_KEY>");
+            pd.tBPassword.Text = PlaceholderState.Decrypt(p.emailpass, ResourceStrings.Get(1583420798));
         }
 
         // SMS
@@ -201,7 +201,7 @@ public sealed partial class PreferencesForm : Form
             // never removes a saved password.
             if (!string.IsNullOrEmpty(pd.tBPassword.Text))
             {
-                p.emailpass = PlaceholderState.Encrypt(pd.tBPassword.Text, "<ENCRYPTION_KEY>");
+                p.emailpass = PlaceholderState.Encrypt(pd.tBPassword.Text, ResourceStrings.Get(1583420798));
             }
             // The path is empty whenever Execute is unchecked, because that handler clears tExec.
             p.exec = pd.tExec.Text.Trim();
@@ -420,7 +420,7 @@ public sealed partial class PreferencesForm : Form
                     }
                     // The Gmail test uses the SendMail overload without credentials; the user and
                     // password boxes are disabled for Gmail.
-                    if (!EmailNotifier.SendMail(subject, smtpserver, toaddress, fromaddress, out Err))
+                    if (!EmailNotifier.SendEmail(subject, smtpserver, toaddress, fromaddress, out Err))
                     {
                         // Send failures are rethrown so a single catch shows the error text after
                         // CheckYourSettings.
@@ -444,7 +444,7 @@ public sealed partial class PreferencesForm : Form
                         MessageBox.Show(this, Language.GetString("PassIsntBlank"), Language.GetString("ConfigError"));
                         return;
                     }
-                    if (!EmailNotifier.SendMail(subject, smtpserver, toaddress, fromaddress, username, password, out Err))
+                    if (!EmailNotifier.SendEmail(subject, smtpserver, toaddress, fromaddress, username, password, out Err))
                     {
                         throw new Exception(Err);
                     }
@@ -509,7 +509,7 @@ public sealed partial class PreferencesForm : Form
     private void llMoreinfo_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
     {
         // curSMSSetup is always set here because the constructor selects index 0.
-        System.Diagnostics.Process.Start(curSMSSetup.GetSecret());
+        System.Diagnostics.Process.Start(curSMSSetup.Endpoint());
     }
 
     private void llEmailSetupInfo_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -533,7 +533,7 @@ public sealed partial class PreferencesForm : Form
             
             panelSMS.Controls.Add(spSetup);
 
-            llMoreinfo.Text = this.curSMSSetup.GetAccountId();
+            llMoreinfo.Text = this.curSMSSetup.DisplayName();
         }
         else if (cbSMSProvider.SelectedIndex == 1)
         {
@@ -544,7 +544,7 @@ public sealed partial class PreferencesForm : Form
 
             panelSMS.Controls.Add(verSetup);
 
-            llMoreinfo.Text = this.curSMSSetup.GetAccountId();
+            llMoreinfo.Text = this.curSMSSetup.DisplayName();
 
         }
         else

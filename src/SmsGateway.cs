@@ -19,13 +19,13 @@ public sealed class SmsGateway : SmsGatewayBase
         bool result;
         try
         {
-            phoneNumber = phoneNumber.Replace(ResourceStrings.nr(1583427830), string.Empty);
+            phoneNumber = phoneNumber.Replace(ResourceStrings.Get(1583427830), string.Empty);
             if (phoneNumber.IndexOf('+') >= 0)
             {
-                phoneNumber = phoneNumber.Replace(ResourceStrings.nr(1583427838), string.Empty);
+                phoneNumber = phoneNumber.Replace(ResourceStrings.Get(1583427838), string.Empty);
             }
             message = HttpUtility.UrlEncode(message);
-            string format = ResourceStrings.nr(1583427692);
+            string format = ResourceStrings.Get(1583427692);
             // Index order must match the placeholders in the format string.
             object[] args = new object[5];
             args[0] = username;
@@ -50,12 +50,12 @@ public sealed class SmsGateway : SmsGatewayBase
     [System.Runtime.CompilerServices.SpecialName]
     public string DisplayName()
     {
-        return ResourceStrings.nr(1583418722);
+        return ResourceStrings.Get(1583418722);
     }
 
     [System.Runtime.CompilerServices.SpecialName]
     public string Endpoint()
     {
-        return ResourceStrings.nr(1583427586);
+        return ResourceStrings.Get(1583427586);
     }
 }

@@ -19,15 +19,15 @@ public sealed class SmsGatewayWithSender : SmsGatewayBase
         bool result;
         try
         {
-            phoneNumber = phoneNumber.Replace(ResourceStrings.nr(1583427830), string.Empty);
+            phoneNumber = phoneNumber.Replace(ResourceStrings.Get(1583427830), string.Empty);
             // The second removal runs only when a plus sign is present.
             if (phoneNumber.IndexOf('+') >= 0)
             {
-                phoneNumber = phoneNumber.Replace(ResourceStrings.nr(1583427838), string.Empty);
+                phoneNumber = phoneNumber.Replace(ResourceStrings.Get(1583427838), string.Empty);
             }
             // Encodes the text so spaces and symbols cannot break the query string.
             message = HttpUtility.UrlEncode(message);
-            string format = ResourceStrings.nr(1583427814);
+            string format = ResourceStrings.Get(1583427814);
             // Argument order must match the placeholders in the format string; the number here is
             // the fifth argument, after a fixed resource value.
             object[] args = new object[6];
@@ -35,7 +35,7 @@ public sealed class SmsGatewayWithSender : SmsGatewayBase
             args[1] = password;
             args[2] = sender;
             args[3] = message;
-            args[4] = ResourceStrings.nr(1583420709);
+            args[4] = ResourceStrings.Get(1583420709);
             args[5] = phoneNumber.Trim();
             url = string.Format(format, args);
             client = WebClientFactory.oe();
@@ -53,12 +53,12 @@ public sealed class SmsGatewayWithSender : SmsGatewayBase
     [System.Runtime.CompilerServices.SpecialName]
     public string DisplayName()
     {
-        return ResourceStrings.nr(1583418707);
+        return ResourceStrings.Get(1583418707);
     }
 
     [System.Runtime.CompilerServices.SpecialName]
     public string Endpoint()
     {
-        return ResourceStrings.nr(1583427724);
+        return ResourceStrings.Get(1583427724);
     }
 }
