@@ -111,7 +111,7 @@ namespace SiteMonitor.Manage
             p.Close();
             if (res)
             {
-                Trace.WriteLine(Request.UserHostAddress + "," + this.Page.User.Identity.Name + ",Action: Add Site " + u.Name, _AuditCAT);
+                System.Diagnostics.Trace.WriteLine(Request.UserHostAddress + "," + this.Page.User.Identity.Name + ",Action: Add Site " + u.Name, _AuditCAT);
                 this.Response.Redirect("~/Manage/Default.aspx");
             }
             else
