@@ -112,6 +112,7 @@ partial class MainForm
         // _worker
         // 
         this._worker.WorkerReportsProgress = true;
+        this._worker.DoWork += new System.ComponentModel.DoWorkEventHandler(this._worker_DoWork);
         this._worker.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this._worker_ProgressChanged);
         // 
         // MainForm
@@ -123,7 +124,9 @@ partial class MainForm
         this.Controls.Add(this.statusStrip1);
         this.Name = "MainForm";
         this.Text = "SiteMonitor";
+        this.Load += new System.EventHandler(this.MainForm_Load);
         this.Shown += new System.EventHandler(this.MainForm_Shown);
+        this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
         this.statusStrip1.ResumeLayout(false);
         this.statusStrip1.PerformLayout();
         this.ResumeLayout(false);

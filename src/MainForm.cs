@@ -9,6 +9,8 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using System.Data;
 using System.IO;
+using System.Net;
+using System.Threading;
 
 /// <summary>
 /// Send returns true on success; only then is the send time recorded for throttling.
@@ -34,6 +36,12 @@ public sealed partial class MainForm : Form
     // Set once the preferences and sites are loaded.
     private bool _initialized;
     private bool _startHidden;
+    private ManualResetEvent _stop = new ManualResetEvent(false);
+
+    /// <summary>
+    /// The text log all sites share when individual logs are off.
+    /// </summary>
+    public const string SharedLogName = "sitemonitor";
 
     public MainForm(string dataFolder, bool startHidden)
     {
@@ -78,6 +86,105 @@ public sealed partial class MainForm : Form
             }
         }
         return sites;
+    }
+
+    private void MainForm_Load(object sender, EventArgs e)
+    {
+        _worker.RunWorkerAsync();
+    }
+
+    private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
+    {
+        _stop.Set();
+    }
+
+    /// <summary>
+    /// Checks every site each round, _prefs.checkInterval seconds apart, until the window closes.
+    /// A change of network state is reported as a blank-key record: a warning while it is down,
+    /// an empty buffer once it is back.
+    /// </summary>
+    private void _worker_DoWork(object sender, DoWorkEventArgs e)
+    {
+        bool wasConnected = true;
+        do
+        {
+            bool connected = NetworkStatus.IsConnected();
+            if (connected != wasConnected)
+            {
+                ImportRecord warning = new ImportRecord();
+                warning.Title = String.Empty;
+                warning.Buffer = new StringBuilder(connected ? String.Empty : "No network connection: the sites are not checked.");
+                _worker.ReportProgress(0, warning);
+                wasConnected = connected;
+            }
+            if (!connected)
+                continue;
+            ServicePointManager.SecurityProtocol = _prefs.ssl3 ? SecurityProtocolType.Ssl3 | SecurityProtocolType.Tls
+                                                               : SecurityProtocolType.SystemDefault;
+            foreach (DataRow row in _sites.Tables[0].Select())
+            {
+                ImportRecord info = CheckSite(row, _prefs.timeout);
+                LogResult(info, _prefs);
+                _worker.ReportProgress(0, info);
+                if (_stop.WaitOne(0))
+                    return;
+            }
+        } while (!_stop.WaitOne(_prefs.checkInterval * 1000));
+    }
+
+    /// <summary>
+    /// GETs the site's URL: OK when the page came back with the text to find (or none is set),
+    /// NoMatch when it came back without it, Failed on any error, timeout or HTTP error status.
+    /// </summary>
+    internal static ImportRecord CheckSite(DataRow row, int timeout)
+    {
+        ImportRecord info = new ImportRecord();
+        info.Title = (string)row["LISTING_ID"];
+        info.Description = (string)row["DESCRIPTION"];
+        info.Buffer = new StringBuilder();
+        info.Row = row;
+        info.Position = -1;
+        Stopwatch watch = Stopwatch.StartNew();
+        try
+        {
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create((string)row["URL"]);
+            request.Timeout = timeout;
+            request.ReadWriteTimeout = timeout;
+            string page;
+            using (WebResponse response = request.GetResponse())
+            using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+            {
+                page = reader.ReadToEnd();
+            }
+            info.Position = page.IndexOf((string)row["FIND"], StringComparison.Ordinal);
+            info.Source = info.Position >= 0 ? ImportSource.OK : ImportSource.NoMatch;
+        }
+        catch (Exception)
+        {
+            info.Source = ImportSource.Failed;
+        }
+        info.Elapsed = watch.Elapsed;
+        return info;
+    }
+
+    /// <summary>
+    /// CSV logs go to the site's own .csv file; text logs to the site's own .txt file, or with
+    /// individual logs off to the one shared file, each line named with the site.
+    /// </summary>
+    internal static void LogResult(ImportRecord info, SiteMonitor.Preferences prefs)
+    {
+        FileLogger log;
+        if (prefs.csvLogs || prefs.individualLog)
+        {
+            log = new FileLogger(info.Description, true, !prefs.csvLogs);
+            log.WriteRecord(info.Source, info.Elapsed.TotalMilliseconds, info.Position);
+        }
+        else
+        {
+            log = new FileLogger(SharedLogName, true);
+            log.WriteNamedRecord(info.Description, info.Source, info.Elapsed.TotalMilliseconds, info.Position);
+        }
+        log.Close();
     }
 
     private void MainForm_Shown(object sender, EventArgs e)
