@@ -17,7 +17,7 @@ internal sealed class ListViewItemComparer : IComparer
 	}
 
 	/// <summary>
-	/// Column 1 sorts by the row's DESCRIPTION and column 2 by the item text. Any other column, or
+	/// Column 1 sorts by the row's DESCRIPTION and column 2 by its own subitem text. Any other column, or
 	/// a Tag with no matching row, compares as equal.
 	/// </summary>
 	public int Compare(object x, object y)
@@ -40,7 +40,7 @@ internal sealed class ListViewItemComparer : IComparer
 				returnVal			 = String.Compare(rowA["DESCRIPTION"].ToString(),rowB["DESCRIPTION"].ToString());
 				break;
 			case 2:
-				returnVal			 = String.Compare(a.SubItems[0].Text, b.SubItems[0].Text);
+				returnVal			 = String.Compare(a.SubItems[2].Text, b.SubItems[2].Text);
 				break;
 			default:
 				return 0;

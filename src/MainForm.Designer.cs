@@ -18,6 +18,10 @@ partial class MainForm
     private ToolStripStatusLabel _emailnotifLabel;
     private NotifyIcon _ntfyIcon;
     private BackgroundWorker _worker;
+    private ContextMenuStrip _listMenu;
+    private ToolStripMenuItem _menuLog;
+    private ToolStripMenuItem _menuChart;
+    private ToolStripMenuItem _menuPreferences;
 
     protected override void Dispose(bool disposing)
     {
@@ -46,6 +50,11 @@ partial class MainForm
         this._emailnotifLabel = new System.Windows.Forms.ToolStripStatusLabel();
         this._ntfyIcon = new System.Windows.Forms.NotifyIcon(this.components);
         this._worker = new System.ComponentModel.BackgroundWorker();
+        this._listMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
+        this._menuLog = new System.Windows.Forms.ToolStripMenuItem();
+        this._menuChart = new System.Windows.Forms.ToolStripMenuItem();
+        this._menuPreferences = new System.Windows.Forms.ToolStripMenuItem();
+        this._listMenu.SuspendLayout();
         this.statusStrip1.SuspendLayout();
         this.SuspendLayout();
         // 
@@ -58,6 +67,7 @@ partial class MainForm
             this.columnFind,
             this.columnResponse,
             this.columnPosition});
+        this._listView.ContextMenuStrip = this._listMenu;
         this._listView.Dock = System.Windows.Forms.DockStyle.Fill;
         this._listView.FullRowSelect = true;
         this._listView.HideSelection = false;
@@ -66,6 +76,24 @@ partial class MainForm
         this._listView.SmallImageList = this._imageList;
         this._listView.TabIndex = 0;
         this._listView.View = System.Windows.Forms.View.Details;
+        this._listView.ColumnClick += new System.Windows.Forms.ColumnClickEventHandler(this._listView_ColumnClick);
+        // 
+        // _listMenu
+        // 
+        this._listMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this._menuLog,
+            this._menuChart,
+            this._menuPreferences});
+        this._listMenu.Name = "_listMenu";
+        this._menuLog.Name = "_menuLog";
+        this._menuLog.Text = "Log";
+        this._menuLog.Click += new System.EventHandler(this._menuLog_Click);
+        this._menuChart.Name = "_menuChart";
+        this._menuChart.Text = "Chart";
+        this._menuChart.Click += new System.EventHandler(this._menuChart_Click);
+        this._menuPreferences.Name = "_menuPreferences";
+        this._menuPreferences.Text = "Preferences...";
+        this._menuPreferences.Click += new System.EventHandler(this._menuPreferences_Click);
         // 
         // columns
         // 
@@ -127,6 +155,7 @@ partial class MainForm
         this.Load += new System.EventHandler(this.MainForm_Load);
         this.Shown += new System.EventHandler(this.MainForm_Shown);
         this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
+        this._listMenu.ResumeLayout(false);
         this.statusStrip1.ResumeLayout(false);
         this.statusStrip1.PerformLayout();
         this.ResumeLayout(false);

@@ -36,6 +36,8 @@ public sealed partial class MainForm : Form
     // Set once the preferences and sites are loaded.
     private bool _initialized;
     private bool _startHidden;
+    private int _sortColumn = -1;
+    private bool _sortAscending;
     private ManualResetEvent _stop = new ManualResetEvent(false);
 
     /// <summary>
@@ -185,6 +187,49 @@ public sealed partial class MainForm : Form
             log.WriteNamedRecord(info.Description, info.Source, info.Elapsed.TotalMilliseconds, info.Position);
         }
         log.Close();
+    }
+
+    /// <summary>
+    /// The log file FileLogger writes for the site under the current log settings.
+    /// </summary>
+    internal static string LogFileOf(string siteName, SiteMonitor.Preferences prefs)
+    {
+        if (prefs.csvLogs)
+            return FileLogger.BuildPath(FileLogger.SanitizeFileName(siteName), ".csv");
+        return FileLogger.BuildPath(prefs.individualLog ? FileLogger.SanitizeFileName(siteName) : SharedLogName, ".txt");
+    }
+
+    private void _listView_ColumnClick(object sender, ColumnClickEventArgs e)
+    {
+        // A second click on the same column flips the order.
+        _sortAscending = e.Column != _sortColumn || !_sortAscending;
+        _sortColumn = e.Column;
+        _listView.ListViewItemSorter = new ListViewItemComparer(e.Column, _sites, _sortAscending);
+    }
+
+    private void _menuLog_Click(object sender, EventArgs e)
+    {
+        if (_listView.SelectedItems.Count == 0)
+            return;
+        string file = LogFileOf(_listView.SelectedItems[0].SubItems[1].Text, _prefs);
+        TextViewerForm.ShowText(File.Exists(file) ? File.ReadAllText(file) : String.Empty, _prefs.alwaysOnTop);
+    }
+
+    private void _menuChart_Click(object sender, EventArgs e)
+    {
+        if (_listView.SelectedItems.Count == 0)
+            return;
+        string name = _listView.SelectedItems[0].SubItems[1].Text;
+        ResultChartForm.ShowChart(FileLogger.BuildPath(FileLogger.SanitizeFileName(name), ".csv"), name, _prefs.alwaysOnTop);
+    }
+
+    private void _menuPreferences_Click(object sender, EventArgs e)
+    {
+        if (PreferencesForm.ShowPreferences(ref _prefs, true, _prefs.alwaysOnTop))
+        {
+            SiteMonitor.Preferences.Save(_prefsFile, _prefs);
+            FileLogger.LogDirectory = _prefs.logFolder;
+        }
     }
 
     private void MainForm_Shown(object sender, EventArgs e)

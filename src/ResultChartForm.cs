@@ -114,8 +114,9 @@ public sealed class ResultChartForm : Form
             if (line != null)
             {
                 // A line is kept when its first field parses as a time, or else its second, with
-                // the next two fields passed on; lines matching neither are dropped.
-                string[] tokens = line.Split(',');
+                // the next two fields passed on; lines matching neither are dropped. FileLogger
+                // separates the fields with ';'.
+                string[] tokens = line.Split(';');
 
                 DateTime dt;
                 tc = null;
