@@ -24,6 +24,7 @@ internal static class PlaceholderState
 
     public static string Decrypt(string cipherText, string key)
     {
+        if (string.IsNullOrEmpty(cipherText)) return string.Empty; // never stored: stays empty
         byte[] data = Convert.FromBase64String(cipherText);
         using (Aes aes = CreateAes(key))
         {

@@ -45,6 +45,19 @@ public class StartupTests
     }
 
     [Fact]
+    public void PasswordNeverStoredIsReadAsEmptyWithMainFormsKey()
+    {
+        Preferences prefs = new Preferences();
+        using (SmsSenderControl control = new SmsSenderControl())
+        {
+            TestFolder.Field<TextBox>(control, "textSMSPass").Text = "s3cret";
+            control.SavePreferences(prefs);
+        }
+        Assert.Equal("", PlaceholderState.Decrypt(prefs.smsPass, ResourceStrings.Get(1583420798)));
+        Assert.Equal("", PlaceholderState.Decrypt(prefs.emailpass, ResourceStrings.Get(1583420798)));
+    }
+
+    [Fact]
     public void SmsSendEndsFalseBecauseTheGatewayAddressIsHidden()
     {
         Assert.False(new SmsGateway().SendMessage("user", "pass", "id", "+1 555 0100", "text"));
