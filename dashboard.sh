@@ -57,6 +57,7 @@ http {
     server {
         listen 127.0.0.1:$PORT;
         root $SITE;
+        location ~* ^/(App_Data|bin)/ { return 404; }
         location / {
             fastcgi_pass 127.0.0.1:$FCGI_PORT;
             include /etc/nginx/fastcgi_params;
