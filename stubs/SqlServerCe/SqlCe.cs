@@ -17,10 +17,18 @@ namespace System.Data.SqlServerCe
         {
         }
 
-        // SQLite's "not a database" error is what SQL Server Compact callers catch as this.
-        internal static bool IsFormatError(SqliteException ex)
+        // Runs an SQLite call; its "not a database" error is what SQL Server Compact callers catch
+        // as this.
+        internal static T Translate<T>(Func<T> call)
         {
-            return ex.ErrorCode == SQLiteErrorCode.NotADatabase;
+            try
+            {
+                return call();
+            }
+            catch (SqliteException ex) when (ex.ErrorCode == SQLiteErrorCode.NotADatabase)
+            {
+                throw new SqlCeInvalidDatabaseFormatException(ex.Message, ex);
+            }
         }
     }
 
@@ -90,14 +98,7 @@ namespace System.Data.SqlServerCe
 
         public void Open()
         {
-            try
-            {
-                Inner.Open();
-            }
-            catch (SqliteException ex) when (SqlCeInvalidDatabaseFormatException.IsFormatError(ex))
-            {
-                throw new SqlCeInvalidDatabaseFormatException(ex.Message, ex);
-            }
+            SqlCeInvalidDatabaseFormatException.Translate(() => { Inner.Open(); return true; });
         }
 
         public void Close()
@@ -122,26 +123,12 @@ namespace System.Data.SqlServerCe
 
         public int ExecuteNonQuery()
         {
-            try
-            {
-                return inner.ExecuteNonQuery();
-            }
-            catch (SqliteException ex) when (SqlCeInvalidDatabaseFormatException.IsFormatError(ex))
-            {
-                throw new SqlCeInvalidDatabaseFormatException(ex.Message, ex);
-            }
+            return SqlCeInvalidDatabaseFormatException.Translate(inner.ExecuteNonQuery);
         }
 
         public object ExecuteScalar()
         {
-            try
-            {
-                return inner.ExecuteScalar();
-            }
-            catch (SqliteException ex) when (SqlCeInvalidDatabaseFormatException.IsFormatError(ex))
-            {
-                throw new SqlCeInvalidDatabaseFormatException(ex.Message, ex);
-            }
+            return SqlCeInvalidDatabaseFormatException.Translate(inner.ExecuteScalar);
         }
 
         public void Dispose()
