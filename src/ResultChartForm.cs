@@ -139,7 +139,7 @@ public sealed class ResultChartForm : Form
         Pen pFail = new Pen(Color.Red);
         Pen pNomatch = new Pen(Color.Plum);
 
-        int x = 400;
+        int x = 399;
         // Fixed scale of 2000 / 100000, one pixel per 50 ms: 5000 ms draws 100 px, and anything
         // over 10000 ms runs past the 200 px bitmap.
         maxresptime = 100000;
@@ -166,7 +166,7 @@ public sealed class ResultChartForm : Form
             }
             // Moved for every result, so a state outside the three above leaves an empty column.
             x--;
-            if (x <= 0)
+            if (x < 0)
                 break;
         }
 

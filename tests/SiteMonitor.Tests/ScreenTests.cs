@@ -66,13 +66,14 @@ public class ScreenTests
     public void ChartDrawsOneBarPerLoggedResultAndSkipsBadLines()
     {
         FileLogger.LogDirectory = TestFolder.Create();
+        string file = FileLogger.BuildPath(FileLogger.SanitizeFileName("Chart Site"), ".csv");
+        File.WriteAllText(file, "not a result;at;all;here\n" + DateTime.Now.ToString("G") + ";Unknown;10;0\n");
         FileLogger log = new FileLogger("Chart Site", true, false);
         log.WriteRecord(ImportSource.OK, 5000, 3);
         log.WriteRecord(ImportSource.Failed, 2.5, -1);
+        // The newest result is a real one, so it must land inside the 400 px bitmap.
         log.WriteRecord(ImportSource.NoMatch, 1, -1);
         log.Close();
-        string file = FileLogger.BuildPath(FileLogger.SanitizeFileName("Chart Site"), ".csv");
-        File.AppendAllText(file, "not a result;at;all;here\n" + DateTime.Now.ToString("G") + ";Unknown;10;0\n");
 
         ResultChartForm.ShowChart(file, "Chart Site", false);
         Form chart = Application.OpenForms.OfType<ResultChartForm>().Single();
