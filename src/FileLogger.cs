@@ -66,19 +66,19 @@ public sealed class FileLogger
 
     public static string SanitizeFileName(string siteName)
     {
-        // Characters invalid in paths are removed; separators and ':' are not among them, so they
-        // are replaced next.
-        char[] invalidFileNameChars = Path.GetInvalidPathChars();
+        // Separators and ':' are replaced first; every other character invalid in a file name
+        // (such as '?' or '*' on Windows) is then removed.
+        siteName = siteName.Replace(':', '_')
+                           .Replace('\\', '_')
+                           .Replace('/', '_');
+
+        char[] invalidFileNameChars = Path.GetInvalidFileNameChars();
 
 
         foreach (char c in invalidFileNameChars)
         {
             siteName = siteName.Replace(c.ToString(), String.Empty);
         }
-
-        siteName = siteName.Replace(':', '_')
-                           .Replace('\\', '_')
-                           .Replace('/', '_');
 
         return siteName.ToLowerInvariant();
     }

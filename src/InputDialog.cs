@@ -34,20 +34,22 @@ public sealed class InputDialog : Form
     /// </summary>
     public static DialogResult Show(string caption, string prompt, ref string value, bool topMost)
     {
-        InputDialog dialog = new InputDialog();
-        // Overrides the TopMost = true set in InitializeComponent.
-        dialog.TopMost = topMost;
-        dialog.Text = caption;
-        dialog.lblPrompt.Text = prompt;
-        dialog.txtValue.Text = value;
-        dialog.ShowDialog();
-        if (dialog.DialogResult == DialogResult.OK)
+        using (InputDialog dialog = new InputDialog())
         {
-            value = dialog.txtValue.Text;
+            // Overrides the TopMost = true set in InitializeComponent.
+            dialog.TopMost = topMost;
+            dialog.Text = caption;
+            dialog.lblPrompt.Text = prompt;
+            dialog.txtValue.Text = value;
+            dialog.ShowDialog();
+            if (dialog.DialogResult == DialogResult.OK)
+            {
+                value = dialog.txtValue.Text;
+            }
+            // Closing with the window button returns Cancel, as ShowDialog does for any close
+            // without a result.
+            return dialog.DialogResult;
         }
-        // Closing with the window button returns Cancel, as ShowDialog does for any close without
-        // a result.
-        return dialog.DialogResult;
     }
 
     protected override void Dispose(bool disposing)

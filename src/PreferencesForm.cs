@@ -141,9 +141,9 @@ public sealed partial class PreferencesForm : Form
 
         // SMS
         pd.cbSMS.Checked = p.sms;
-        // smsProvider is stored 1-based and the combo index is 0-based: provider 1 is index 0
-        // (Sprint), provider 2 is index 1 (Verizon).
-        pd.cbSMSProvider.SelectedIndex = p.smsProvider - 1;
+        // Provider 1 is index 0 (Sprint); every other value is index 1 (Verizon), as MainForm
+        // sends with SmsGatewayWithSender for any provider but 1.
+        pd.cbSMSProvider.SelectedIndex = p.smsProvider == 1 ? 0 : 1;
         // Called directly because setting Checked or SelectedIndex raises a handler only when the
         // value changes. This brings the panel state into line with cbSMS and ensures the selected
         // provider's control exists before LoadPreferences runs.
@@ -269,6 +269,7 @@ public sealed partial class PreferencesForm : Form
             tbool = true;
 
         }
+        pd.Dispose();
         return tbool;
     }
 

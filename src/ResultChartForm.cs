@@ -114,17 +114,18 @@ public sealed class ResultChartForm : Form
             if (line != null)
             {
                 // A line is kept when its first field parses as a time, or else its second, with
-                // the next two fields passed on; lines matching neither are dropped. FileLogger
-                // separates the fields with ';'.
+                // the next two fields passed on; lines matching neither, or too short for the two
+                // fields after the time (a blank line, say), are dropped. FileLogger separates the
+                // fields with ';'.
                 string[] tokens = line.Split(';');
 
                 DateTime dt;
                 tc = null;
-                if (CheckResult.TryParse(tokens[0], out dt))
+                if (tokens.Length > 2 && CheckResult.TryParse(tokens[0], out dt))
                 {
                     tc = new CheckResult(dt, tokens[1], tokens[2]);
                 }
-                else if (CheckResult.TryParse(tokens[1], out dt))
+                else if (tokens.Length > 3 && CheckResult.TryParse(tokens[1], out dt))
                 {
                     tc = new CheckResult(dt, tokens[2], tokens[3]);
                 }
@@ -169,6 +170,10 @@ public sealed class ResultChartForm : Form
             if (x < 0)
                 break;
         }
+        g.Dispose();
+        pOk.Dispose();
+        pFail.Dispose();
+        pNomatch.Dispose();
 
         // A vertical flip then a horizontal one make a 180° turn: bars rise from the bottom and
         // the newest ends at the left edge.

@@ -28,15 +28,15 @@ public sealed class SmsGateway : SmsGatewayBase
             string format = ResourceStrings.Get(1583427692);
             // Index order must match the placeholders in the format string.
             object[] args = new object[5];
-            args[0] = username;
-            args[1] = password;
-            args[2] = sender;
+            args[0] = HttpUtility.UrlEncode(username);
+            args[1] = HttpUtility.UrlEncode(password);
+            args[2] = HttpUtility.UrlEncode(sender);
             // Trim runs after the removals, so the number sent has no surrounding spaces.
             args[3] = phoneNumber.Trim();
             args[4] = message;
             url = string.Format(format, args);
-            client = WebClientFactory.oe();
-            client.DownloadString(url);
+            using (client = WebClientFactory.oe())
+                client.DownloadString(url);
             result = true;
         }
         catch

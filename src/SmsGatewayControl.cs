@@ -38,7 +38,7 @@ public sealed partial class SmsGatewayControl : System.Windows.Forms.UserControl
 			MessageBox.Show(this, "Please enter your SMSCenter To Number.", "SiteMonitor", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return; 
 		}
-		string message	 = string.Format("SiteMonitor 1.0.0 SMS Message Test to '{0}'", apiid);
+		string message	 = string.Format("SiteMonitor 1.0.0 SMS Message Test to '{0}'", to);
 		bool success	 = false;
 		try
 		{

@@ -31,15 +31,15 @@ public sealed class SmsGatewayWithSender : SmsGatewayBase
             // Argument order must match the placeholders in the format string; the number here is
             // the fifth argument, after a fixed resource value.
             object[] args = new object[6];
-            args[0] = username;
-            args[1] = password;
-            args[2] = sender;
+            args[0] = HttpUtility.UrlEncode(username);
+            args[1] = HttpUtility.UrlEncode(password);
+            args[2] = HttpUtility.UrlEncode(sender);
             args[3] = message;
             args[4] = ResourceStrings.Get(1583420709);
             args[5] = phoneNumber.Trim();
             url = string.Format(format, args);
-            client = WebClientFactory.oe();
-            client.DownloadString(url);
+            using (client = WebClientFactory.oe())
+                client.DownloadString(url);
             result = true;
         }
         catch

@@ -100,6 +100,9 @@ public sealed class VerticalLabel : Control
         }
 
         e.Graphics.DrawString(_verticalText, Font, fb, offset, 0);
+        p.Dispose();
+        sb.Dispose();
+        fb.Dispose();
     }
 
     /// <summary>

@@ -79,10 +79,10 @@ namespace SiteMonitor
             try
             {
                 XmlSerializer xs = new XmlSerializer(typeof(Preferences));
-                StreamReader reader = new StreamReader(fname);
-                Preferences p = (Preferences)xs.Deserialize(reader);
-                reader.Close();
-                return p;
+                using (StreamReader reader = new StreamReader(fname))
+                {
+                    return (Preferences)xs.Deserialize(reader);
+                }
             }
             catch (FileNotFoundException)
             {
@@ -102,9 +102,10 @@ namespace SiteMonitor
             try
             {
                 XmlSerializer xs = new XmlSerializer(typeof(Preferences));
-                StreamWriter writer = new StreamWriter(fname);
-                xs.Serialize(writer,p);
-                writer.Close();
+                using (StreamWriter writer = new StreamWriter(fname))
+                {
+                    xs.Serialize(writer,p);
+                }
             }
             catch (Exception)
             {

@@ -67,7 +67,7 @@ public class ScreenTests
     {
         FileLogger.LogDirectory = TestFolder.Create();
         string file = FileLogger.BuildPath(FileLogger.SanitizeFileName("Chart Site"), ".csv");
-        File.WriteAllText(file, "not a result;at;all;here\n" + DateTime.Now.ToString("G") + ";Unknown;10;0\n");
+        File.WriteAllText(file, "not a result;at;all;here\n\n" + DateTime.Now.ToString("G") + ";Unknown;10;0\n");
         FileLogger log = new FileLogger("Chart Site", true, false);
         log.WriteRecord(ImportSource.OK, 5000, 3);
         log.WriteRecord(ImportSource.Failed, 2.5, -1);
@@ -124,9 +124,11 @@ public class ScreenTests
             TestFolder.Field<Button>(dialog, "bOK").PerformClick();
         };
         timer.Start();
-        Preferences prefs = new Preferences();
+        // An unset provider (0) opens as Verizon, the gateway MainForm sends with for it.
+        Preferences prefs = new Preferences { smsProvider = 0 };
 
         Assert.True(PreferencesForm.ShowPreferences(ref prefs, true, false));
+        Assert.Equal(2, prefs.smsProvider);
         Assert.Equal(2, prefs.checkInterval);
         Assert.Equal(10000, prefs.timeout);
         Assert.Equal(logs, prefs.logFolder);
