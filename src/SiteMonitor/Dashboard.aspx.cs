@@ -1,4 +1,5 @@
 using System;
+using System.ServiceModel;
 using System.Linq;
 using System.Text;
 using System.Web;
@@ -42,8 +43,18 @@ namespace SiteMonitor
 
                 //Get array of report names from WCF service
                 CStatusClient client = Helper.GetClient();
-                string[] csvFiles = client.GetReportsAvailable();
-                client.Close();
+                string[] csvFiles;
+                try
+                {
+                    csvFiles = client.GetReportsAvailable();
+                    client.Close();
+                }
+                catch
+                {
+                    if (client.State != CommunicationState.Created)
+                        client.Abort();
+                    throw;
+                }
 
                 foreach (string file in csvFiles)
                 {

@@ -33,11 +33,12 @@ namespace SiteMonitor
             {
                 return true;
             }
+            SiteMonitorCConfig.CConfigClient cconfigClient = null;
             try
             {
                 if (sm == null)
                 {
-                    SiteMonitorCConfig.CConfigClient cconfigClient = GetConfigClient();
+                    cconfigClient = GetConfigClient();
                     bool res = cconfigClient.GetGeneralConfig().UnAuthWebAccess;
                     cconfigClient.Close();
                     return res;
@@ -45,6 +46,8 @@ namespace SiteMonitor
             }
             catch
             {
+                if (cconfigClient != null && cconfigClient.State != CommunicationState.Created)
+                    cconfigClient.Abort();
                 System.Diagnostics.Trace.WriteLine("Error:Failed to connect to CConfig");
             }
             if (sm != null)
@@ -121,24 +124,27 @@ namespace SiteMonitor
                 {
                     Directory.CreateDirectory(directory);
                 }
-                SqlCeEngine engine = new SqlCeEngine(connectionString);
-                
-                engine.CreateDatabase();
-                Assembly assembly = Assembly.GetAssembly(typeof(Helper));
-                StreamReader reader = new StreamReader(assembly.GetManifestResourceStream("SiteMonitor.Account.sqlceprovider.sql"));
-                String[] res = reader.ReadToEnd().Split(new String[] { "--SPLIT" }, StringSplitOptions.RemoveEmptyEntries);
-                reader.Close();
-                SqlCeConnection conn = new SqlCeConnection(connectionString);
-                conn.Open();
-
-                foreach (string t in res)
+                using (SqlCeEngine engine = new SqlCeEngine(connectionString))
                 {
-                    SqlCeCommand cmd = new SqlCeCommand(t, conn);
-                    cmd.ExecuteNonQuery();
-                    cmd.Dispose();
+                    engine.CreateDatabase();
+                    Assembly assembly = Assembly.GetAssembly(typeof(Helper));
+                    StreamReader reader = new StreamReader(assembly.GetManifestResourceStream("SiteMonitor.Account.sqlceprovider.sql"));
+                    String[] res = reader.ReadToEnd().Split(new String[] { "--SPLIT" }, StringSplitOptions.RemoveEmptyEntries);
+                    reader.Close();
+                    using (SqlCeConnection conn = new SqlCeConnection(connectionString))
+                    {
+                        conn.Open();
+
+                        foreach (string t in res)
+                        {
+                            using (SqlCeCommand cmd = new SqlCeCommand(t, conn))
+                            {
+                                cmd.ExecuteNonQuery();
+                            }
+                        }
+                        conn.Close();
+                    }
                 }
-                conn.Close();
-                engine.Dispose();
             }
             else
             {

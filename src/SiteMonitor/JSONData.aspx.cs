@@ -1,4 +1,5 @@
 using System;
+using System.ServiceModel;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
@@ -181,8 +182,18 @@ namespace SiteMonitor
         {
             //Get array of objects from WCF service
             CStatusClient client = Helper.GetClient();
-            string[] result = client.GetReportsAvailable();
-            client.Close();
+            string[] result;
+            try
+            {
+                result = client.GetReportsAvailable();
+                client.Close();
+            }
+            catch
+            {
+                if (client.State != CommunicationState.Created)
+                    client.Abort();
+                throw;
+            }
 
             JavaScriptSerializer js = new JavaScriptSerializer();
             StringBuilder sb = new StringBuilder();
@@ -270,9 +281,19 @@ namespace SiteMonitor
 
             CStatusClient client = Helper.GetClient();
 
-            ReportLine[] linesAll = client.GetReportLines(host, 0, 1);
+            ReportLine[] linesAll;
+            try
+            {
+                linesAll = client.GetReportLines(host, 0, 1);
 
-            client.Close();
+                client.Close();
+            }
+            catch
+            {
+                if (client.State != CommunicationState.Created)
+                    client.Abort();
+                throw;
+            }
 
             if (linesAll != null && linesAll.Length > 0)
             {
@@ -309,25 +330,37 @@ namespace SiteMonitor
 
             //Get array of objects from WCF service
             CStatusClient client = Helper.GetClient();
-            CurrentStatus[] a = client.GetStatus();
+            CurrentStatus[] a;
 
             // Load additional data to see when a site was last ok
             Dictionary<string, CurrentStatus> last = new Dictionary<string, CurrentStatus>();
 
-            CurrentStatus[] b = client.GetLastOKStatus();
-
-            // When a URL appears more than once, only its first entry is kept. Adding a duplicate
-            // key to a Dictionary would throw.
-            foreach (CurrentStatus item in b)
+            try
             {
-                if (!last.ContainsKey(item.URL))
+                a = client.GetStatus();
+
+                CurrentStatus[] b = client.GetLastOKStatus();
+
+                // When a URL appears more than once, only its first entry is kept. Adding a
+                // duplicate key to a Dictionary would throw.
+                foreach (CurrentStatus item in b)
                 {
-                    last.Add(item.URL, item);
+                    if (!last.ContainsKey(item.URL))
+                    {
+                        last.Add(item.URL, item);
+                    }
                 }
+
+                // The client is closed only after both status calls have used it, and aborted if
+                // anything above fails.
+                client.Close();
             }
-            
-            // The client is closed only after both status calls have used it.
-            client.Close();
+            catch
+            {
+                if (client.State != CommunicationState.Created)
+                    client.Abort();
+                throw;
+            }
 
             //-- Used to record last date time for any web site test.
             //-- Will use this to fool the system clock problem

@@ -1,4 +1,5 @@
 using System;
+using System.ServiceModel;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using SiteMonitorE.Common;
@@ -17,14 +18,17 @@ namespace SiteMonitor
         // Init runs before the content page's Page_Load, which reads GeneralSMConfig.
         protected void Page_Init(object sender, EventArgs e)
         {
+            SiteMonitorCConfig.CConfigClient cconfigClient = null;
             try
             {
-                SiteMonitorCConfig.CConfigClient cconfigClient = Helper.GetConfigClient();
+                cconfigClient = Helper.GetConfigClient();
                 GeneralSMConfig = cconfigClient.GetGeneralConfig();
                 cconfigClient.Close();
             }
             catch
             {
+                if (cconfigClient != null && cconfigClient.State != CommunicationState.Created)
+                    cconfigClient.Abort();
                 System.Diagnostics.Trace.WriteLine("Error:Failed to connect to CConfig");
             }
         }

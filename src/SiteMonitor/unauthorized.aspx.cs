@@ -88,12 +88,10 @@ namespace SiteMonitor
             try
             {
                 XmlSerializer serializer = new XmlSerializer(typeof(Profile));
-                StreamReader reader = new StreamReader(fname);
-                Profile results = (Profile)serializer.Deserialize(reader);
-                reader.Close();
-                reader.Dispose();
-                
-                return results;
+                using (StreamReader reader = new StreamReader(fname))
+                {
+                    return (Profile)serializer.Deserialize(reader);
+                }
             }
             catch (FileNotFoundException)
             {
@@ -115,10 +113,10 @@ namespace SiteMonitor
             try
             {
                 XmlSerializer serializer = new XmlSerializer(typeof(Profile));
-                StreamWriter writer = new StreamWriter(fname);
-                serializer.Serialize(writer, p);
-                writer.Close();
-                writer.Dispose();
+                using (StreamWriter writer = new StreamWriter(fname))
+                {
+                    serializer.Serialize(writer, p);
+                }
             }
             catch (Exception)
             {

@@ -7,6 +7,7 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using SiteMonitorE.Common;
 using System.Diagnostics;
+using System.ServiceModel;
 
 namespace SiteMonitor.Manage
 {
@@ -17,45 +18,48 @@ namespace SiteMonitor.Manage
         protected void Page_Load(object sender, EventArgs e)
         {
             ltmsg.Text = string.Empty;
-            if (!IsPostBack)
+            // The rights check runs on every request, postbacks included; the groups are loaded on
+            // the first one only.
+            SiteMonitorCUrlDS.CUrlDSClient p = null;
+            try
             {
-                try
-                {
 
-                    bool isLocal = HttpContext.Current.User.Identity.IsAuthenticated;
-                    if (isLocal)
+                bool isLocal = HttpContext.Current.User.Identity.IsAuthenticated;
+                if (isLocal)
+                {
+                    isLocal = HttpContext.Current.User.IsInRole("editor");
+                }
+                if (Helper.AllowLocal(Request.UserHostAddress))
+                {
+                    isLocal = true;
+                }
+                if (isLocal)
+                {
+                    if (!IsPostBack)
                     {
-                        isLocal = HttpContext.Current.User.IsInRole("editor");
-                    }
-                    if (Helper.AllowLocal(Request.UserHostAddress))
-                    {
-                        isLocal = true;
-                    }
-                    if (isLocal)
-                    {
-                        SiteMonitorCUrlDS.CUrlDSClient p = Helper.GetUrlDSClient();
+                        p = Helper.GetUrlDSClient();
 
                         string[] groups = p.GetAllGroups();
                         GroupDD.DataSource = groups;
                         GroupDD.DataBind();
                         p.Close();
                     }
-                    else
-                    {
-                        this.Response.Redirect("~/unauthorized.aspx");
-                    }
                 }
-                catch
+                else
                 {
                     this.Response.Redirect("~/unauthorized.aspx");
                 }
+            }
+            catch
+            {
+                if (p != null && p.State != CommunicationState.Created)
+                    p.Abort();
+                this.Response.Redirect("~/unauthorized.aspx");
             }
         }
 
         protected void Submit_Click(object sender, EventArgs e)
         {
-            SiteMonitorCUrlDS.CUrlDSClient p = Helper.GetUrlDSClient();
-
             MonitorURL u = new MonitorURL();
             u.Name = TxtBoxName.Text;
             if (CBoxMatchEnabled.Checked)
@@ -107,8 +111,20 @@ namespace SiteMonitor.Manage
             u.Verb = ddlHTTPVerb.Text;
             u.SendData = tBoxSendData.Text;
 
-            bool res = p.AddUpdateURL(u);
-            p.Close();
+            // The client is made only once the form has been read, and aborted if the call fails.
+            SiteMonitorCUrlDS.CUrlDSClient p = Helper.GetUrlDSClient();
+            bool res;
+            try
+            {
+                res = p.AddUpdateURL(u);
+                p.Close();
+            }
+            catch
+            {
+                if (p.State != CommunicationState.Created)
+                    p.Abort();
+                throw;
+            }
             if (res)
             {
                 System.Diagnostics.Trace.WriteLine(Request.UserHostAddress + "," + this.Page.User.Identity.Name + ",Action: Add Site " + u.Name, _AuditCAT);
