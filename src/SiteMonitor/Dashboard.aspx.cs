@@ -1,5 +1,4 @@
 using System;
-using System.ServiceModel;
 using System.Linq;
 using System.Text;
 using System.Web;
@@ -51,8 +50,7 @@ namespace SiteMonitor
                 }
                 catch
                 {
-                    if (client.State != CommunicationState.Created)
-                        client.Abort();
+                    Helper.Abort(client);
                     throw;
                 }
 

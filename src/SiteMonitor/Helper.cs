@@ -46,8 +46,7 @@ namespace SiteMonitor
             }
             catch
             {
-                if (cconfigClient != null && cconfigClient.State != CommunicationState.Created)
-                    cconfigClient.Abort();
+                Abort(cconfigClient);
                 System.Diagnostics.Trace.WriteLine("Error:Failed to connect to CConfig");
             }
             if (sm != null)
@@ -70,6 +69,18 @@ namespace SiteMonitor
                 return true;
             }
             return false;
+        }
+
+        /// <summary>
+        /// Aborts a client after a failed call. One whose channel was never made (still Created) is
+        /// left alone: it holds nothing, and Mono's Abort would try to make the channel and throw.
+        /// </summary>
+        public static void Abort(ICommunicationObject client)
+        {
+            if (client != null && client.State != CommunicationState.Created)
+            {
+                client.Abort();
+            }
         }
 
         public static SiteMonitorCStatus.CStatusClient GetClient()

@@ -1,5 +1,4 @@
 using System;
-using System.ServiceModel;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
@@ -190,8 +189,7 @@ namespace SiteMonitor
             }
             catch
             {
-                if (client.State != CommunicationState.Created)
-                    client.Abort();
+                Helper.Abort(client);
                 throw;
             }
 
@@ -290,8 +288,7 @@ namespace SiteMonitor
             }
             catch
             {
-                if (client.State != CommunicationState.Created)
-                    client.Abort();
+                Helper.Abort(client);
                 throw;
             }
 
@@ -357,8 +354,7 @@ namespace SiteMonitor
             }
             catch
             {
-                if (client.State != CommunicationState.Created)
-                    client.Abort();
+                Helper.Abort(client);
                 throw;
             }
 

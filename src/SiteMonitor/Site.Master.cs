@@ -1,5 +1,4 @@
 using System;
-using System.ServiceModel;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using SiteMonitorE.Common;
@@ -27,8 +26,7 @@ namespace SiteMonitor
             }
             catch
             {
-                if (cconfigClient != null && cconfigClient.State != CommunicationState.Created)
-                    cconfigClient.Abort();
+                Helper.Abort(cconfigClient);
                 System.Diagnostics.Trace.WriteLine("Error:Failed to connect to CConfig");
             }
         }

@@ -7,7 +7,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using SiteMonitorE.Common;
 using System.Diagnostics;
-using System.ServiceModel;
 
 namespace SiteMonitor.Manage
 {
@@ -52,8 +51,7 @@ namespace SiteMonitor.Manage
             }
             catch
             {
-                if (p != null && p.State != CommunicationState.Created)
-                    p.Abort();
+                Helper.Abort(p);
                 this.Response.Redirect("~/unauthorized.aspx");
             }
         }
@@ -121,8 +119,7 @@ namespace SiteMonitor.Manage
             }
             catch
             {
-                if (p.State != CommunicationState.Created)
-                    p.Abort();
+                Helper.Abort(p);
                 throw;
             }
             if (res)
