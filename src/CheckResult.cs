@@ -7,7 +7,7 @@ using System.Globalization;
 /// </summary>
 internal sealed class CheckResult
 {
-    public ImportSource state;
+    public SiteState state;
     public double respTimeMillis;
 
     public CheckResult(DateTime time, string state, string responseMillis)

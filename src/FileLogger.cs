@@ -96,7 +96,7 @@ public sealed class FileLogger
         return _isDailyTextFile ? ".txt" : ".csv";
     }
 
-    public void WriteRecord(ImportSource state, double value, int graphValue)
+    public void WriteRecord(SiteState state, double value, int graphValue)
     {
         if (_logFile == null)
         {
@@ -124,7 +124,7 @@ public sealed class FileLogger
         }
     }
 
-    public void WriteNamedRecord(string message, ImportSource state, double value, int graphValue)
+    public void WriteNamedRecord(string message, SiteState state, double value, int graphValue)
     {
         if (_logFile == null)
         {

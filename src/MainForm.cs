@@ -102,8 +102,8 @@ public sealed partial class MainForm : Form
 
     /// <summary>
     /// Checks every site each round, _prefs.checkInterval seconds apart, until the window closes.
-    /// A change of network state is reported as a blank-key record: a warning while it is down,
-    /// an empty buffer once it is back.
+    /// A change of network state is reported with a blank key: a warning while it is down, an
+    /// empty message once it is back.
     /// </summary>
     private void _worker_DoWork(object sender, DoWorkEventArgs e)
     {
@@ -113,9 +113,9 @@ public sealed partial class MainForm : Form
             bool connected = NetworkStatus.IsConnected();
             if (connected != wasConnected)
             {
-                ImportRecord warning = new ImportRecord();
-                warning.Title = String.Empty;
-                warning.Buffer = new StringBuilder(connected ? String.Empty : "No network connection: the sites are not checked.");
+                CheckReport warning = new CheckReport();
+                warning.Key = String.Empty;
+                warning.Message = new StringBuilder(connected ? String.Empty : "No network connection: the sites are not checked.");
                 _worker.ReportProgress(0, warning);
                 wasConnected = connected;
             }
@@ -125,7 +125,7 @@ public sealed partial class MainForm : Form
                                                                : SecurityProtocolType.SystemDefault;
             foreach (DataRow row in _sites.Tables[0].Select())
             {
-                ImportRecord info = CheckSite(row, _prefs.timeout);
+                CheckReport info = CheckSite(row, _prefs.timeout);
                 LogResult(info, _prefs);
                 _worker.ReportProgress(0, info);
                 if (_stop.WaitOne(0))
@@ -138,12 +138,12 @@ public sealed partial class MainForm : Form
     /// GETs the site's URL: OK when the page came back with the text to find (or none is set),
     /// NoMatch when it came back without it, Failed on any error, timeout or HTTP error status.
     /// </summary>
-    internal static ImportRecord CheckSite(DataRow row, int timeout)
+    internal static CheckReport CheckSite(DataRow row, int timeout)
     {
-        ImportRecord info = new ImportRecord();
-        info.Title = (string)row["LISTING_ID"];
+        CheckReport info = new CheckReport();
+        info.Key = (string)row["LISTING_ID"];
         info.Description = (string)row["DESCRIPTION"];
-        info.Buffer = new StringBuilder();
+        info.Message = new StringBuilder();
         info.Row = row;
         info.Position = -1;
         Stopwatch watch = Stopwatch.StartNew();
@@ -159,11 +159,11 @@ public sealed partial class MainForm : Form
                 page = reader.ReadToEnd();
             }
             info.Position = page.IndexOf((string)row["FIND"], StringComparison.Ordinal);
-            info.Source = info.Position >= 0 ? ImportSource.OK : ImportSource.NoMatch;
+            info.State = info.Position >= 0 ? SiteState.OK : SiteState.NoMatch;
         }
         catch (Exception)
         {
-            info.Source = ImportSource.Failed;
+            info.State = SiteState.Failed;
         }
         info.Elapsed = watch.Elapsed;
         return info;
@@ -173,18 +173,18 @@ public sealed partial class MainForm : Form
     /// CSV logs go to the site's own .csv file; text logs to the site's own .txt file, or with
     /// individual logs off to the one shared file, each line named with the site.
     /// </summary>
-    internal static void LogResult(ImportRecord info, SiteMonitor.Preferences prefs)
+    internal static void LogResult(CheckReport info, SiteMonitor.Preferences prefs)
     {
         FileLogger log;
         if (prefs.csvLogs || prefs.individualLog)
         {
             log = new FileLogger(info.Description, true, !prefs.csvLogs);
-            log.WriteRecord(info.Source, info.Elapsed.TotalMilliseconds, info.Position);
+            log.WriteRecord(info.State, info.Elapsed.TotalMilliseconds, info.Position);
         }
         else
         {
             log = new FileLogger(SharedLogName, true);
-            log.WriteNamedRecord(info.Description, info.Source, info.Elapsed.TotalMilliseconds, info.Position);
+            log.WriteNamedRecord(info.Description, info.State, info.Elapsed.TotalMilliseconds, info.Position);
         }
         log.Close();
     }
@@ -250,17 +250,17 @@ public sealed partial class MainForm : Form
     // The thread has completed a UI update so:
     private void _worker_ProgressChanged(object sender, ProgressChangedEventArgs e)
     {
-        ImportRecord info = (ImportRecord)e.UserState;
-        ImportSource result = info.Source;
-        StringBuilder sbresult = info.Buffer;
+        CheckReport info = (CheckReport)e.UserState;
+        SiteState result = info.State;
+        StringBuilder sbresult = info.Message;
         TimeSpan resptime = info.Elapsed;
-        string key = info.Title;
+        string key = info.Key;
 
         // if key is blank then the thread is posting something it wants to appear on a balloon tip
         if (String.IsNullOrEmpty(key))
         {
             string balloon = sbresult.ToString();
-            // An empty buffer clears the warning by restoring the ready icon.
+            // An empty message clears the warning by restoring the ready icon.
             if (!String.IsNullOrEmpty(balloon))
             {
                 _ntfyIcon.ShowBalloonTip(5000, ResourceStrings.Get(1583415478), balloon, ToolTipIcon.Warning);
@@ -277,11 +277,11 @@ public sealed partial class MainForm : Form
             if ((string)item.Tag == key)
             {
                 item.SubItems[0].Text = result.ToString();
-                if(result == ImportSource.OK)
+                if(result == SiteState.OK)
                     item.ImageIndex = 1;
-                else if(result == ImportSource.Failed)
+                else if(result == SiteState.Failed)
                     item.ImageIndex = 3;
-                else if (result == ImportSource.NoMatch)
+                else if (result == SiteState.NoMatch)
                     item.ImageIndex = 2;
                 item.SubItems[4].Text = resptime.TotalMilliseconds.ToString() + ResourceStrings.Get(1583415941);
                 item.SubItems[5].Text = info.Position.ToString();
@@ -292,7 +292,7 @@ public sealed partial class MainForm : Form
         // new stuff for error notification
         try
         {
-            if (result != ImportSource.OK)
+            if (result != SiteState.OK)
             {
                 sbresult.AppendFormat(ResourceStrings.Get(1583416236), info.Description, result.ToString());
                 if (_prefs.beepFailure)

@@ -153,15 +153,15 @@ public sealed class ResultChartForm : Form
             int y = Convert.ToInt32((tc.respTimeMillis / maxresptime) * 2000);
             // Every result gets at least a 1 px mark.
             if (y <= 0) y = 1;
-            if (tc.state == ImportSource.OK)
+            if (tc.state == SiteState.OK)
             {
                 g.DrawLine(pOk, x, 0, x, y);
             }
-            else if (tc.state == ImportSource.Failed)
+            else if (tc.state == SiteState.Failed)
             {
                 g.DrawLine(pFail, x, 0, x, y);
             }
-            else if (tc.state == ImportSource.NoMatch)
+            else if (tc.state == SiteState.NoMatch)
             {
                 g.DrawLine(pNomatch, x, 0, x, y);
             }

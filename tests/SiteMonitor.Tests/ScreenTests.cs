@@ -69,10 +69,10 @@ public class ScreenTests
         string file = FileLogger.BuildPath(FileLogger.SanitizeFileName("Chart Site"), ".csv");
         File.WriteAllText(file, "not a result;at;all;here\n\n" + DateTime.Now.ToString("G") + ";Unknown;10;0\n");
         FileLogger log = new FileLogger("Chart Site", true, false);
-        log.WriteRecord(ImportSource.OK, 5000, 3);
-        log.WriteRecord(ImportSource.Failed, 2.5, -1);
+        log.WriteRecord(SiteState.OK, 5000, 3);
+        log.WriteRecord(SiteState.Failed, 2.5, -1);
         // The newest result is a real one, so it must land inside the 400 px bitmap.
-        log.WriteRecord(ImportSource.NoMatch, 1, -1);
+        log.WriteRecord(SiteState.NoMatch, 1, -1);
         log.Close();
 
         ResultChartForm.ShowChart(file, "Chart Site", false);
@@ -92,7 +92,7 @@ public class ScreenTests
     public void LogMenuOpensTheFileTheWorkerWritesForEachLogSetting()
     {
         FileLogger.LogDirectory = TestFolder.Create();
-        ImportRecord info = new ImportRecord { Source = ImportSource.OK, Description = "Web: Site" };
+        CheckReport info = new CheckReport { State = SiteState.OK, Description = "Web: Site" };
         foreach (Preferences prefs in new[] { new Preferences { csvLogs = true }, new Preferences { csvLogs = false },
                                               new Preferences { csvLogs = false, individualLog = false } })
         {

@@ -79,25 +79,25 @@ public class WorkerTests : IDisposable
     [Fact]
     public void ResultIsOkNoMatchOrFailed()
     {
-        ImportRecord found = MainForm.CheckSite(Site("1", "a", url, "monitor"), 10000);
-        Assert.Equal(ImportSource.OK, found.Source);
+        CheckReport found = MainForm.CheckSite(Site("1", "a", url, "monitor"), 10000);
+        Assert.Equal(SiteState.OK, found.State);
         Assert.Equal(12, found.Position);
-        Assert.Equal("1", found.Title);
+        Assert.Equal("1", found.Key);
         Assert.Equal(0, MainForm.CheckSite(Site("1", "a", url, ""), 10000).Position);
 
-        ImportRecord missing = MainForm.CheckSite(Site("1", "a", url, "absent"), 10000);
-        Assert.Equal(ImportSource.NoMatch, missing.Source);
+        CheckReport missing = MainForm.CheckSite(Site("1", "a", url, "absent"), 10000);
+        Assert.Equal(SiteState.NoMatch, missing.State);
         Assert.Equal(-1, missing.Position);
 
-        Assert.Equal(ImportSource.Failed, MainForm.CheckSite(Site("1", "a", url + "gone", ""), 10000).Source);
-        Assert.Equal(ImportSource.Failed, MainForm.CheckSite(Site("1", "a", "http://localhost:1/", ""), 10000).Source);
+        Assert.Equal(SiteState.Failed, MainForm.CheckSite(Site("1", "a", url + "gone", ""), 10000).State);
+        Assert.Equal(SiteState.Failed, MainForm.CheckSite(Site("1", "a", "http://localhost:1/", ""), 10000).State);
     }
 
     [Fact]
     public void LogGoesToCsvOwnTextOrSharedFile()
     {
         FileLogger.LogDirectory = TestFolder.Create();
-        ImportRecord info = new ImportRecord { Source = ImportSource.NoMatch, Description = "My Site", Elapsed = TimeSpan.FromTicks(15000), Position = -1 };
+        CheckReport info = new CheckReport { State = SiteState.NoMatch, Description = "My Site", Elapsed = TimeSpan.FromTicks(15000), Position = -1 };
 
         MainForm.LogResult(info, new Preferences { csvLogs = true, individualLog = false });
         Assert.EndsWith(";NoMatch;1.5;-1", File.ReadAllText(Path.Combine(FileLogger.LogDirectory, "my site.csv")).Trim());

@@ -1,9 +1,0 @@
-/// <summary>
-/// MainForm shows OK, NoMatch and Failed with list images 1, 2 and 3.
-/// </summary>
-public enum ImportSource
-{
-    Failed = -1,
-    OK = 1,
-    NoMatch = 2
-}
