@@ -354,7 +354,7 @@ public sealed partial class MainForm : Form
 
                                 if (cansend)
                                 {
-                                    string pass = PlaceholderState.Decrypt(_prefs.smsPass, ResourceStrings.Get(1583420798));
+                                    string pass = PasswordCipher.Decrypt(_prefs.smsPass, ResourceStrings.Get(1583420798));
                                     string message = string.Format(ResourceStrings.Get(1583416164),
                                                                sitename, result.ToString());
                                     SmsGatewayBase snt = null;
@@ -409,7 +409,7 @@ public sealed partial class MainForm : Form
                                 case EmailType.Authenticated_SMTP:
                                     if (!String.IsNullOrEmpty(_prefs.smtpServer) && !String.IsNullOrEmpty(_prefs.emailAddrFrom))
                                     {
-                                        string dpasswd = PlaceholderState.Decrypt(_prefs.emailpass, ResourceStrings.Get(1583420798));
+                                        string dpasswd = PasswordCipher.Decrypt(_prefs.emailpass, ResourceStrings.Get(1583420798));
                                         bool ok = EmailNotifier.SendEmail(body, _prefs.smtpServer, _prefs.emailAddrTo, _prefs.emailAddrFrom,
                                                                         _prefs.emailuser, dpasswd,out err);
                                         if (!ok)
@@ -419,8 +419,8 @@ public sealed partial class MainForm : Form
                                 case EmailType.Yahoo:
                                     if (!String.IsNullOrEmpty(_prefs.emailuser) && !String.IsNullOrEmpty(_prefs.emailpass))
                                     {
-                                        string dpasswd = PlaceholderState.Decrypt(_prefs.emailpass, ResourceStrings.Get(1583420798));
-                                        bool ok = EmptyHelper.SendLiveMail(_prefs.emailuser, dpasswd,
+                                        string dpasswd = PasswordCipher.Decrypt(_prefs.emailpass, ResourceStrings.Get(1583420798));
+                                        bool ok = LiveMailNotifier.SendLiveMail(_prefs.emailuser, dpasswd,
                                                                  _prefs.emailAddrTo, body, ResourceStrings.Get(1583415549),out err);
                                         if (!ok)
                                             throw new ApplicationException(ResourceStrings.Get(1583416064) + err);

@@ -136,7 +136,7 @@ public sealed partial class PreferencesForm : Form
         pd.tBUserName.Text = p.emailuser;
         if (p.emailpass != string.Empty)
         {
-            pd.tBPassword.Text = PlaceholderState.Decrypt(p.emailpass, ResourceStrings.Get(1583420798));
+            pd.tBPassword.Text = PasswordCipher.Decrypt(p.emailpass, ResourceStrings.Get(1583420798));
         }
 
         // SMS
@@ -201,7 +201,7 @@ public sealed partial class PreferencesForm : Form
             // never removes a saved password.
             if (!string.IsNullOrEmpty(pd.tBPassword.Text))
             {
-                p.emailpass = PlaceholderState.Encrypt(pd.tBPassword.Text, ResourceStrings.Get(1583420798));
+                p.emailpass = PasswordCipher.Encrypt(pd.tBPassword.Text, ResourceStrings.Get(1583420798));
             }
             // The path is empty whenever Execute is unchecked, because that handler clears tExec.
             p.exec = pd.tExec.Text.Trim();
@@ -352,7 +352,7 @@ public sealed partial class PreferencesForm : Form
 
             tBEmailFrom.Text = string.Empty;
             // The server box is disabled for Hotmail, so this fixed host is what the user sees.
-            tbSMTPServer.Text = "SMTP.LIVE.COM";
+            tbSMTPServer.Text = LiveMailNotifier.LiveSmtpServer;
             tBPassword.Text = string.Empty;
             tBUserName.Text = string.Empty;
 
@@ -462,7 +462,7 @@ public sealed partial class PreferencesForm : Form
                         MessageBox.Show(this, Language.GetString("PassIsntBlank"), Language.GetString("ConfigError"));
                         return;
                     }
-                    if (!EmptyHelper.SendLiveMail(username, password, toaddress, "This is a test message from Site Monitor.", subject, out Err))
+                    if (!LiveMailNotifier.SendLiveMail(username, password, toaddress, "This is a test message from Site Monitor.", subject, out Err))
                     {
                         throw new Exception(Err);
                     }

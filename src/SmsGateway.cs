@@ -15,7 +15,6 @@ public sealed class SmsGateway : SmsGatewayBase
     public bool SendMessage(string username, string password, string sender, string phoneNumber, string message)
     {
         string url;
-        WebClient client;
         bool result;
         try
         {
@@ -35,7 +34,7 @@ public sealed class SmsGateway : SmsGatewayBase
             args[3] = phoneNumber.Trim();
             args[4] = message;
             url = string.Format(format, args);
-            using (client = WebClientFactory.oe())
+            using (WebClient client = new WebClient())
                 client.DownloadString(url);
             result = true;
         }

@@ -67,7 +67,7 @@ public sealed partial class SmsGatewayControl : System.Windows.Forms.UserControl
 		// Load and Save must use the same key. An empty stored password leaves the box blank.
 		if(pref.smsPass != string.Empty)
 		{
-			textSMSPass.Text	 = PlaceholderState.Decrypt(pref.smsPass,ResourceStrings.Get(1583420798));
+			textSMSPass.Text	 = PasswordCipher.Decrypt(pref.smsPass,ResourceStrings.Get(1583420798));
 		}
 		textSMSAPIID.Text		 = pref.smsAPIID;
 		textSMSTo.Text			 = pref.smsTo;
@@ -81,7 +81,7 @@ public sealed partial class SmsGatewayControl : System.Windows.Forms.UserControl
 		// it.
 		if(!string.IsNullOrEmpty(textSMSPass.Text))
 		{
-			pref.smsPass		 = PlaceholderState.Encrypt(textSMSPass.Text,ResourceStrings.Get(1583420798));
+			pref.smsPass		 = PasswordCipher.Encrypt(textSMSPass.Text,ResourceStrings.Get(1583420798));
 		}
 		pref.smsAPIID			 = textSMSAPIID.Text;
 		pref.smsTo				 = textSMSTo.Text;

@@ -15,7 +15,6 @@ public sealed class SmsGatewayWithSender : SmsGatewayBase
     public bool SendMessage(string username, string password, string sender, string phoneNumber, string message)
     {
         string url;
-        WebClient client;
         bool result;
         try
         {
@@ -38,7 +37,7 @@ public sealed class SmsGatewayWithSender : SmsGatewayBase
             args[4] = ResourceStrings.Get(1583420709);
             args[5] = phoneNumber.Trim();
             url = string.Format(format, args);
-            using (client = WebClientFactory.oe())
+            using (WebClient client = new WebClient())
                 client.DownloadString(url);
             result = true;
         }

@@ -65,7 +65,7 @@ public sealed partial class SmsSenderControl : System.Windows.Forms.UserControl
 	{
 		textSMSUser.Text		 = pref.smsUser;
 		// The password and API ID are kept in smsRes1 and smsRes2 exactly as entered, unlike
-		// smsPass, which goes through PlaceholderState.
+		// smsPass, which goes through PasswordCipher.
 		textSMSPass.Text		 = pref.smsRes1;
 		textSMSAPIID.Text		 = pref.smsRes2;
 		textSMSTo.Text			 = pref.smsTo;

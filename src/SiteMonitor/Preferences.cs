@@ -44,7 +44,7 @@ namespace SiteMonitor
         public string smtpServer = String.Empty;
         public string emailuser = String.Empty;
         /// <summary>
-        /// Passed through PlaceholderState.Decrypt before use, like smsPass.
+        /// Passed through PasswordCipher.Decrypt before use, like smsPass.
         /// </summary>
         public string emailpass = String.Empty;
         public bool sms = false;

@@ -133,6 +133,6 @@ public class ScreenTests
         Assert.Equal(10000, prefs.timeout);
         Assert.Equal(logs, prefs.logFolder);
         Assert.Equal(1, prefs.emailporto);
-        Assert.Equal("mail pass", PlaceholderState.Decrypt(prefs.emailpass, ResourceStrings.Get(1583420798)));
+        Assert.Equal("mail pass", PasswordCipher.Decrypt(prefs.emailpass, ResourceStrings.Get(1583420798)));
     }
 }

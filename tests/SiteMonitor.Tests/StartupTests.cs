@@ -41,7 +41,7 @@ public class StartupTests
             control.SavePreferences(prefs);
         }
         Assert.NotEqual("s3cret", prefs.smsPass);
-        Assert.Equal("s3cret", PlaceholderState.Decrypt(prefs.smsPass, ResourceStrings.Get(1583420798)));
+        Assert.Equal("s3cret", PasswordCipher.Decrypt(prefs.smsPass, ResourceStrings.Get(1583420798)));
     }
 
     [Fact]
@@ -53,8 +53,8 @@ public class StartupTests
             TestFolder.Field<TextBox>(control, "textSMSPass").Text = "s3cret";
             control.SavePreferences(prefs);
         }
-        Assert.Equal("", PlaceholderState.Decrypt(prefs.smsPass, ResourceStrings.Get(1583420798)));
-        Assert.Equal("", PlaceholderState.Decrypt(prefs.emailpass, ResourceStrings.Get(1583420798)));
+        Assert.Equal("", PasswordCipher.Decrypt(prefs.smsPass, ResourceStrings.Get(1583420798)));
+        Assert.Equal("", PasswordCipher.Decrypt(prefs.emailpass, ResourceStrings.Get(1583420798)));
     }
 
     [Fact]

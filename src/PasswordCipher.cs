@@ -6,7 +6,7 @@ using System.Text;
 /// Reversible keyed cipher for the passwords kept in smconfig.xml: AES under a key derived from the
 /// key text, a random IV in front, and Base64 so the result is safe in XML.
 /// </summary>
-internal static class PlaceholderState
+internal static class PasswordCipher
 {
     public static string Encrypt(string plainText, string key)
     {

@@ -3,9 +3,9 @@ using System.Net;
 /// <summary>
 /// Provider 2 (Hotmail/Live): the user's own account on the provider's server, over SSL.
 /// </summary>
-internal static class EmptyHelper
+internal static class LiveMailNotifier
 {
-    const string LiveSmtpServer = "SMTP.LIVE.COM";
+    internal const string LiveSmtpServer = "SMTP.LIVE.COM";
 
     public static bool SendLiveMail(string user, string password, string to, string body, string subject, out string error)
     {
