@@ -394,7 +394,7 @@ public sealed partial class MainForm : Form
                             string err;
                             switch ((EmailType)_prefs.emailporto)
                             {
-                                case EmailType.Unauthenticated_SMTP:
+                                case EmailType.GMAIL:
                                     // A missing server or sender address skips the mail without
                                     // any message.
                                     if (!String.IsNullOrEmpty(_prefs.smtpServer) && !String.IsNullOrEmpty(_prefs.emailAddrFrom))
@@ -406,7 +406,7 @@ public sealed partial class MainForm : Form
                                             throw new ApplicationException(ResourceStrings.Get(1583416064) + err);
                                     }
                                     break;
-                                case EmailType.Authenticated_SMTP:
+                                case EmailType.OTHER:
                                     if (!String.IsNullOrEmpty(_prefs.smtpServer) && !String.IsNullOrEmpty(_prefs.emailAddrFrom))
                                     {
                                         string dpasswd = PasswordCipher.Decrypt(_prefs.emailpass, ResourceStrings.Get(1583420798));
@@ -416,7 +416,7 @@ public sealed partial class MainForm : Form
                                             throw new ApplicationException(ResourceStrings.Get(1583416064) + err);
                                     }
                                     break;
-                                case EmailType.Yahoo:
+                                case EmailType.HOTMAIL:
                                     if (!String.IsNullOrEmpty(_prefs.emailuser) && !String.IsNullOrEmpty(_prefs.emailpass))
                                     {
                                         string dpasswd = PasswordCipher.Decrypt(_prefs.emailpass, ResourceStrings.Get(1583420798));

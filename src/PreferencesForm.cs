@@ -103,15 +103,15 @@ public sealed partial class PreferencesForm : Form
         // The radio is set before the address, server, user and password boxes because its
         // CheckedChanged handler clears those boxes. Filling them first would wipe the loaded
         // values. Codes: 0 Gmail, 1 Other, 2 Hotmail; any other value leaves no radio checked.
-        if (p.emailporto == 0)
+        if (p.emailporto == (int)EmailType.GMAIL)
         {
             pd.rb_Gmail.Checked = true;
         }
-        else if (p.emailporto == 1)
+        else if (p.emailporto == (int)EmailType.OTHER)
         {
             pd.rbEmailOther.Checked = true;
         }
-        else if (p.emailporto == 2)
+        else if (p.emailporto == (int)EmailType.HOTMAIL)
         {
             pd.rbEmailHotmail.Checked = true;
         }
@@ -213,15 +213,15 @@ public sealed partial class PreferencesForm : Form
             // If no radio is checked, emailporto keeps its previous value.
             if (pd.rb_Gmail.Checked)
             {
-                p.emailporto = 0;
+                p.emailporto = (int)EmailType.GMAIL;
             }
             else if (pd.rbEmailOther.Checked)
             {
-                p.emailporto = 1;
+                p.emailporto = (int)EmailType.OTHER;
             }
             else if (pd.rbEmailHotmail.Checked)
             {
-                p.emailporto = 2;
+                p.emailporto = (int)EmailType.HOTMAIL;
             }
 
             // SMS
