@@ -357,25 +357,25 @@ public sealed partial class MainForm : Form
                                     string pass = PasswordCipher.Decrypt(_prefs.smsPass, ResourceStrings.Get(1583420798));
                                     string message = string.Format(ResourceStrings.Get(1583416164),
                                                                sitename, result.ToString());
-                                    SmsGatewayBase snt = null;
+                                    SmsGatewayBase gateway = null;
                                     if (_prefs.smsProvider == 1)
                                     {
-                                        snt = new SmsGateway();
+                                        gateway = new SmsGateway();
                                     }
                                     else
                                     {
-                                        snt = new SmsGatewayWithSender();
+                                        gateway = new SmsGatewayWithSender();
                                     }
 
                                     bool success = false;
                                     if (_prefs.smsProvider == 1)
                                     {
-                                        success = snt.SendMessage(_prefs.smsUser, pass, _prefs.smsAPIID,
+                                        success = gateway.SendMessage(_prefs.smsUser, pass, _prefs.smsAPIID,
                                                                  _prefs.smsTo, message);
                                     }
                                     else
                                     {
-                                        success = snt.SendMessage(_prefs.smsUser, _prefs.smsRes1, _prefs.smsRes2,
+                                        success = gateway.SendMessage(_prefs.smsUser, _prefs.smsRes1, _prefs.smsRes2,
                                                                  _prefs.smsTo, message);
                                     }
                                     // Only a successful send is recorded, so a failed one is tried

@@ -89,7 +89,7 @@ public sealed partial class PreferencesForm : Form
         this.Close();
     }
 
-    public static bool ShowPreferences(ref Preferences p, bool enableSNMP, bool topMost)
+    public static bool ShowPreferences(ref Preferences p, bool enableSMS, bool topMost)
     {
         bool tbool = false;
         PreferencesForm pd = new PreferencesForm();
@@ -160,7 +160,7 @@ public sealed partial class PreferencesForm : Form
 
         // Without SMS support, cbSMS is unchecked and disabled so p.sms is saved as false.
         // Unchecking also raises cbSMS_CheckedChanged.
-        if (!enableSNMP)
+        if (!enableSMS)
         {
             pd.panelSMS.Enabled = false;
             pd.cbSMS.Checked = false;
@@ -247,7 +247,7 @@ public sealed partial class PreferencesForm : Form
                     if (pd.cbStartup.Checked)
                     {
                         // Add the value in the registry so that the application runs at startup
-                        rkApp.SetValue("SiteMonitor", Application.ExecutablePath.ToString() + " -h");
+                        rkApp.SetValue("SiteMonitor", Application.ExecutablePath + " -h");
                     }
                 }
                 else

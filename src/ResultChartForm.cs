@@ -10,7 +10,7 @@ public sealed class ResultChartForm : Form
 {
     private VerticalLabel hideLabel;
     private Boolean _exit = false;
-    protected string filePath;
+    private string filePath;
 
     private IContainer components;
     private PictureBox pictureBox1;
@@ -19,7 +19,7 @@ public sealed class ResultChartForm : Form
     private Label Status;
     private Label Message;
 
-    protected string siteName = String.Empty;
+    private string siteName = String.Empty;
     public ResultChartForm()
     {
         this.InitializeComponent();

@@ -46,13 +46,11 @@ public sealed class SmsGateway : SmsGatewayBase
         return result;
     }
 
-    [System.Runtime.CompilerServices.SpecialName]
     public string DisplayName()
     {
         return ResourceStrings.Get(1583418722);
     }
 
-    [System.Runtime.CompilerServices.SpecialName]
     public string Endpoint()
     {
         return ResourceStrings.Get(1583427586);

@@ -49,13 +49,11 @@ public sealed class SmsGatewayWithSender : SmsGatewayBase
         return result;
     }
 
-    [System.Runtime.CompilerServices.SpecialName]
     public string DisplayName()
     {
         return ResourceStrings.Get(1583418707);
     }
 
-    [System.Runtime.CompilerServices.SpecialName]
     public string Endpoint()
     {
         return ResourceStrings.Get(1583427724);

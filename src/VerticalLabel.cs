@@ -21,7 +21,7 @@ public sealed class VerticalLabel : Control
     }
     #endregion
 
-    #region dipose
+    #region dispose
 
     protected override void Dispose(bool disposing)
     {
@@ -93,10 +93,10 @@ public sealed class VerticalLabel : Control
             || _verticalAlignment == ContentAlignment.MiddleRight
             || _verticalAlignment == ContentAlignment.TopRight)
         {
-            SizeF textSzie = e.Graphics.MeasureString(_verticalText, this.Font);
+            SizeF textSize = e.Graphics.MeasureString(_verticalText, this.Font);
             // Ends the text at the top edge. For a height of 100 and a text width of 60, the
             // offset is 40.
-            offset = (Size.Height - textSzie.Width);
+            offset = (Size.Height - textSize.Width);
         }
 
         e.Graphics.DrawString(_verticalText, Font, fb, offset, 0);
