@@ -34,7 +34,7 @@ namespace SiteMonitor
                 res = string.Compare(x.FriendlyName, y.FriendlyName);
                 if (this.asc == false)
                 {
-                    return res * -1; ;
+                    return res * -1;
                 }
                 return res;
             }

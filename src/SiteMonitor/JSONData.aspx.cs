@@ -61,7 +61,7 @@ namespace SiteMonitor
     public class JSONdata : System.Web.UI.Page
     {
         //Used by charts
-        public class ReponseData
+        public class ResponseData
         {
             /// <summary>
             /// The property names become the JSON keys of each history point.
@@ -69,7 +69,7 @@ namespace SiteMonitor
             public string DT { get; set; }
             public double TimeTaken { get; set; }
 
-            public ReponseData(DateTime dt, double tt)
+            public ResponseData(DateTime dt, double tt)
             {
                 // Only day of month and time are kept, so 5 March 14:07 becomes "05 14:07". Points
                 // from different months can share a label.
@@ -108,7 +108,7 @@ namespace SiteMonitor
                 try
                 {
 
-                    string Option = Request["Option"].ToString();
+                    string Option = Request["Option"];
 
                     switch (Option)
                     {
@@ -299,13 +299,13 @@ namespace SiteMonitor
                 int start = linesAll.Length - 40;
                 if (start <= 0) start = 0;
 
-                List<ReponseData> lines = new List<ReponseData>();
+                List<ResponseData> lines = new List<ResponseData>();
 
                 for (int i = start; i < linesAll.Length; i++)
                 {
                     ReportLine rl = linesAll[i];
 
-                    lines.Add(new ReponseData(rl.DT, rl.TimeTaken));
+                    lines.Add(new ResponseData(rl.DT, rl.TimeTaken));
                 }
 
                 JavaScriptSerializer js = new JavaScriptSerializer();
@@ -449,7 +449,7 @@ namespace SiteMonitor
             return sb.ToString();
         }
 
-        // Return a jsonError sting
+        // Return a jsonError string
         private string jsonError(string s)
         {
             JavaScriptSerializer js = new JavaScriptSerializer();

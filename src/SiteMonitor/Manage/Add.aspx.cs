@@ -23,16 +23,16 @@ namespace SiteMonitor.Manage
             try
             {
 
-                bool isLocal = HttpContext.Current.User.Identity.IsAuthenticated;
-                if (isLocal)
+                bool allowed = HttpContext.Current.User.Identity.IsAuthenticated;
+                if (allowed)
                 {
-                    isLocal = HttpContext.Current.User.IsInRole("editor");
+                    allowed = HttpContext.Current.User.IsInRole("editor");
                 }
                 if (Helper.AllowLocal(Request.UserHostAddress))
                 {
-                    isLocal = true;
+                    allowed = true;
                 }
-                if (isLocal)
+                if (allowed)
                 {
                     if (!IsPostBack)
                     {
